@@ -148,7 +148,7 @@ public class Stawbary : MonoBehaviour {
 						creameggcounter -= 0.005f;
 						egginside+=0.01f;
 						if(creamspoon.transform.position.y!=currentcreamy){
-							if(spoon.transform.position.x!=currentcreamx){
+							if(creamspoon.transform.position.x!=currentcreamx){
 								currentcreamy=creamspoon.transform.position.y;
 								currentcreamx=creamspoon.transform.position.x;
 								GameObject.Find ("EggInStand1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, creameggcounter);
