@@ -89,10 +89,11 @@ public static class Game
     public static string Show(GameObject obj)
     {
         Transform t = obj.transform;
+        tk2dSprite sprite = obj.GetComponent<tk2dSprite>();
         return string.Format(CultureInfo.InvariantCulture,
             "{0} active={1} pos=({2:F2}, {3:F2}, {4:F2}) scale=({5:F2}, {6:F2}, {7:F2}) rot={8:F2} alpha={9:F2} sprite={10} order={11} audio={12} particles={13} anim={14}",
             obj.name, obj.activeSelf, t.position.x, t.position.y, t.position.z, t.localScale.x, t.localScale.y, t.localScale.z, t.eulerAngles.z,
-            obj.GetComponent<tk2dSprite>().color.a, tk2dSpriteCollectionData.NameOf(obj.GetComponent<tk2dSprite>().spriteId), obj.renderer.sortingOrder,
+            sprite.color.a, tk2dSpriteCollectionData.NameOf(sprite.spriteId), obj.renderer.sortingOrder,
             obj.audio.isPlaying, obj.particleSystem.isPlaying, obj.GetComponent<tk2dSpriteAnimator>().Playing);
     }
 
