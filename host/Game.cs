@@ -18,12 +18,21 @@ public static class Game
         [8] = () => Recipe<OrangeScript>("OrangeScene", "spoonsugar"),
     };
 
-    // The game starts, as on the phone: a fresh player at level 0.
-    public static void Start()
+    // The game starts, as on the phone: a fresh player at level 0, or with FryScene, of no level of this game,
+    // on an object of its own in its place.
+    public static void Start(bool fryScene = false)
     {
         Player.Quit = false;
         Player.LevelLoader = Load;
-        Load(0);
+        if (fryScene)
+        {
+            Player.Clear();
+            Place<FryScene>("FryScene");
+        }
+        else
+        {
+            Load(0);
+        }
     }
 
     public static void Load(int level)
@@ -63,8 +72,7 @@ public static class Game
                 }
                 break;
             case "send":
-                GameObject.Find(words[1]).SendMessage(words[2], words.Length > 3 ? string.Join(" ", words, 3, words.Length - 3) : null);
-                Player.Frame();
+                Player.Frame(() => GameObject.Find(words[1]).SendMessage(words[2], words.Length > 3 ? string.Join(" ", words, 3, words.Length - 3) : null));
                 break;
             case "tap":
                 Player.Touch(GameObject.Find(words[1]), Number(words[2]), Number(words[3]));

@@ -139,9 +139,8 @@ public class JobTests : GameTest
     [Fact]
     public void NuggetsFryAndGreatJobShows()
     {
-        Player.Clear();
-        Game.Place<FryScene>("FryScene");
-        Run("frames 1", "send FryScene OvenButtonUp", "send FryScene Nugget1press", "send FryScene Nugget2press", "send FryScene Nugget3press", "frames 60");
+        Game.Start(fryScene: true);
+        Run("send FryScene OvenButtonUp", "send FryScene Nugget1press", "send FryScene Nugget2press", "send FryScene Nugget3press", "frames 60");
         AssertAt("Nuggetboil1", -0.03437901f, -2.39646f);
         AssertAt("Nuggetboil2", -0.5283675f, -1.753155f);
         Assert.True(GameObject.Find("BubbleParticalSystem").particleSystem.isPlaying);
@@ -188,7 +187,7 @@ public class JobTests : GameTest
         OpenBook();
         Run("send CharacterSelection ChezCakeStawbary", "frames 2", "send ToppingScene FacebookButtonUp");
         Assert.Contains("Android: isNetworkOnline(ToppingScene)", Printed);
-        Run("send ToppingScene CallFBInit", "frames 1");
+        Run("send ToppingScene CallFBInit", "frames 2");
         Assert.False(GameObject.Find("EatbtnUp").activeSelf);
         Assert.False(GameObject.Find("button").activeSelf);
         Run("frames 2");

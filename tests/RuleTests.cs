@@ -115,7 +115,7 @@ public class RuleTests : GameTest
     public void AFailedFacebookPostIsLoggedAsAnError()
     {
         OpenBook();
-        Run("send CharacterSelection ChezCakeStawbary", "frames 2", "send ToppingScene CallFBInit", "frames 2");
+        Run("send CharacterSelection ChezCakeStawbary", "frames 2", "send ToppingScene CallFBInit", "frames 3");
         Assert.True(FB.IsLoggedIn);
         FB.Logout();
         Run("frames 1");

@@ -69,13 +69,15 @@ namespace UnityEngine
             }
         }
 
-        // A touch on obj at a world point: OnMouseDown and OnMouseUp, then one frame.
+        // A touch on obj at a world point: OnMouseDown and OnMouseUp, as the input of one frame.
         public static void Touch(GameObject obj, float x, float y)
         {
             pointer = new Vector3(x, y, 0f);
-            obj.SendMessage("OnMouseDown");
-            obj.SendMessage("OnMouseUp");
-            Frame();
+            Frame(() =>
+            {
+                obj.SendMessage("OnMouseDown");
+                obj.SendMessage("OnMouseUp");
+            });
         }
 
         // The finger drags from obj's place to x,y in the given frames, obj getting OnMouseDrag before each Update.
