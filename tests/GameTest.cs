@@ -67,7 +67,13 @@ public abstract class GameTest : IDisposable
     // From the launch to the cake book, opened.
     protected static void OpenBook()
     {
-        Run("frames 300", "send Main_menu PlayBtnUp", "frames 2", "send CharacterSelection Bookpress", "frames 40");
+        Run("frames 300");
+        OpenBookFromMenu();
+    }
+
+    protected static void OpenBookFromMenu()
+    {
+        Run("send Main_menu PlayBtnUp", "frames 2", "send CharacterSelection Bookpress", "frames 40");
     }
 
     protected static void Buy(params string[] locks)

@@ -105,11 +105,6 @@ public class JobTests : GameTest
         Assert.Equal(1, GameManager.Instance.i_chezcakestawbary);
     }
 
-    static void OpenBookFromMenu()
-    {
-        Run("send Main_menu PlayBtnUp", "frames 2", "send CharacterSelection Bookpress", "frames 40");
-    }
-
     // The marker is where the recipe's last mixing step leaves an object: only the whole recipe gets it there.
     [Theory]
     [InlineData("ChezCakeStawbary", "StawbaryScene", 5, "Bowlcream", 0.2031016f, 1.950779f)]

@@ -58,7 +58,8 @@ public class RuleTests : GameTest
         }
 
         // A fifth visit (Unity Ads again) opens the strawberry cake; Restart keeps the turn going.
-        Run("send Main_menu PlayBtnUp", "frames 2", "send CharacterSelection Bookpress", "frames 40", "send CharacterSelection ChezCakeStawbary", "frames 2");
+        OpenBookFromMenu();
+        Run("send CharacterSelection ChezCakeStawbary", "frames 2");
         foreach (string ad in new[] { "Android: showLeadBoltInterstitial()", null, "Chartboost: show interstitial Default" })
         {
             Take();
