@@ -31,7 +31,7 @@ public class Main_Menu : MonoBehaviour
     {
         if (Application.platform == RuntimePlatform.Android)
         {
-            if (Input.GetKey(KeyCode.Escape))
+            if (Input.GetKeyDown(KeyCode.Escape))
             {
                 GameManager.Instance.loadADObj();
                 GameManager.Instance.obj.Call("showAlert", "exitGame", "Main_menu", "Are you sure you want to exit ?");

@@ -25,6 +25,7 @@ public class FSCMainScript : MonoBehaviour
 	}	
 	void Start ()
 	{
+		instance = this;
 		GameManager.Instance.BtnHome = GameObject.Find("button");  
 		GameManager.Instance.BtnEat = GameObject.Find("EatbtnUp");
 		GameManager.Instance.BtnRestart = GameObject.Find("Replay");
@@ -100,6 +101,7 @@ public class FSCMainScript : MonoBehaviour
 		
 		// Encode texture into PNG
 		byte[] screenshot = tex.EncodeToPNG();
+		Destroy(tex);
 		var wwwForm = new WWWForm();
 		wwwForm.AddBinaryData("image", screenshot, "InteractiveConsole.png");
 		wwwForm.AddField("message", "Hey Friends! , Are you feeling hungry ? I am making delicious and mouth watering cheesecakes in my own bakery. Join me and eat as many cakes as you want. Download Now.\nhttps://play.google.com/store/apps/details?id=com.example.cheesecake.maker");

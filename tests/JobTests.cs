@@ -83,9 +83,10 @@ public class JobTests : GameTest
         Assert.Equal(0f, GameObject.Find("Title").transform.eulerAngles.y, 1);
         Assert.True(GameObject.Find("Nuggets").particleSystem.isPlaying);
 
-        Run("send Main_menu destroyDialog", "key Escape");
+        // The back key held over two frames asks once.
+        Run("send Main_menu destroyDialog", "key Escape", "key Escape");
         AssertAt("RatingDialog", -4.400219f, 0.9095561f);
-        Assert.Contains("Android: showAlert(exitGame, Main_menu, Are you sure you want to exit ?)", Printed);
+        Assert.Equal(1, Count("Android: showAlert(exitGame, Main_menu, Are you sure you want to exit ?)"));
         Run("send Main_menu exitGame yes");
         Assert.True(Player.Quit);
         Assert.Contains("quit", Printed);
@@ -100,8 +101,10 @@ public class JobTests : GameTest
         Run("frames 300", "send Main_menu PlayBtnUp", "frames 2", "send CharacterSelection backbtnUp", "frames 2");
         Assert.Equal(2, Count("level 1"));
         OpenBookFromMenu();
+        GameObject click = GameObject.Find("Btnpress");
         Run("send CharacterSelection ChezCakeStawbary");
         Assert.Contains("level 5", Printed);
+        Assert.True(click.audio.isPlaying);
         Assert.Equal(1, GameManager.Instance.i_chezcakestawbary);
     }
 
@@ -124,6 +127,11 @@ public class JobTests : GameTest
         Assert.Equal(1f, GameObject.Find("EatbtnUp").GetComponent<tk2dSprite>().color.a);
         Assert.True(GameObject.Find("CompleteSound").audio.isPlaying);
         Assert.Contains("Chartboost: show interstitial Default", Printed);
+        if (level == 8)
+        {
+            // The pan's tap-me pulse ran once the stove was lit, until Panlemonpress stopped it.
+            Assert.True(GameObject.Find("PanonStove").transform.localScale.x > 1f);
+        }
 
         Run("send " + scene + " Restart");
         Assert.Equal(2, Count("level " + level));
@@ -158,6 +166,7 @@ public class JobTests : GameTest
         OpenBook();
         Run(StrawberryCut);
         Run("send StawbaryScene eatbtnup", "tap bg 0.5 -1");
+        Assert.Same(GameObject.Find("ToppingScene").GetComponent<FSCMainScript>(), FSCMainScript.Instance);
         GameObject bite = Assert.Single(Player.FindAll("DepthMask(Clone)"));
         Assert.Equal(0.5f, bite.transform.position.x, 2);
         Assert.Equal(-1f, bite.transform.position.y, 2);

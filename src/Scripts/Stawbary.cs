@@ -145,12 +145,12 @@ public class Stawbary : MonoBehaviour {
 						if(creamdone){
 						if(!eggfalse){
 						Debug.Log ("inside the condtion");
-						creameggcounter -= 0.005f;
-						egginside+=0.01f;
 						if(creamspoon.transform.position.y!=currentcreamy){
 							if(creamspoon.transform.position.x!=currentcreamx){
 								currentcreamy=creamspoon.transform.position.y;
 								currentcreamx=creamspoon.transform.position.x;
+								creameggcounter -= 0.005f;
+								egginside+=0.01f;
 								GameObject.Find ("EggInStand1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, creameggcounter);
 								GameObject.Find ("EggInStand2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, creameggcounter);
 								GameObject.Find ("EggInStand3").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, creameggcounter);
@@ -200,11 +200,11 @@ public class Stawbary : MonoBehaviour {
 						if (press.transform.position.y > -3.030296f) {
 							Debug.Log(""+press.transform.position.x);
 							Debug.Log(""+press.transform.position.y);
-							presstimer -= 0.005f;	
-							cookiespress+=0.005f;
 							indicationhandend();
 							if(press.transform.position.y!=currentpressy){
 							currentpressy=press.transform.position.y;	
+							presstimer -= 0.005f;	
+							cookiespress+=0.005f;
 							Debug.Log ("Inside the condtion");
 							GameObject.Find ("Cookies").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, presstimer);
 							GameObject.Find ("Piece").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, cookiespress);
@@ -245,12 +245,12 @@ public class Stawbary : MonoBehaviour {
 						if (shugarmixdone) {
 							if (!shugardone) {
 								Debug.Log ("inside the condtion");
-								shugarcounter -= 0.04f;
 
 								if (spoon.transform.position.y != currentshugary) {
 									if (spoon.transform.position.x != currentshugarx) {
 										currentshugary = spoon.transform.position.y;
 										currentshugarx = spoon.transform.position.x;
+										shugarcounter -= 0.04f;
 										GameObject.Find ("Shugar").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, shugarcounter);
 
 										

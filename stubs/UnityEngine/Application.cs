@@ -65,6 +65,12 @@ namespace UnityEngine
         {
             return key == KeyCode.Escape && Player.escape;
         }
+
+        // Pressed in this frame: held now, and not in the frame before.
+        public static bool GetKeyDown(KeyCode key)
+        {
+            return GetKey(key) && !Player.escapeBefore;
+        }
     }
 
     public static class Debug
@@ -112,7 +118,7 @@ namespace UnityEngine
     {
     }
 
-    public class Texture2D
+    public class Texture2D : Object
     {
         readonly int width;
         readonly int height;

@@ -17,6 +17,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static int pendingLevel = -1;
         internal static bool escape;
+        internal static bool escapeBefore;
         internal static Vector3 pointer;
         static List<IEnumerator> nextFrame = new List<IEnumerator>();
         static List<IEnumerator> endOfFrame = new List<IEnumerator>();
@@ -60,6 +61,7 @@ namespace UnityEngine
             due = endOfFrame;
             endOfFrame = new List<IEnumerator>();
             due.ForEach(Resume);
+            escapeBefore = escape;
             escape = false;
             if (pendingLevel >= 0)
             {
@@ -91,7 +93,7 @@ namespace UnityEngine
             }
         }
 
-        // The key held down for one frame; the game reads only the Android back key.
+        // The key held down for one frame, or over the frames of calls in a row; the game reads only the Android back key.
         public static void Key(KeyCode key)
         {
             escape = key == KeyCode.Escape;

@@ -71,7 +71,7 @@ public class CharacterSelection : MonoBehaviour {
 	void ChezCakeStawbary()
     {
 		if (bookpress) {
-			GameObject.Find ("BtnPress").audio.Play ();
+			Btnclick.audio.Play ();
 			chezdone = true;
 			GameManager.Instance.i_chezcakestawbary = 1;
 			GameManager.Instance.i_chezcakechoclate = 0;
@@ -86,7 +86,7 @@ public class CharacterSelection : MonoBehaviour {
 		if (PlayerPrefsX.GetBool ("CHOCLATE_LOCKED", false)) {
 			if (bookpress) {
 				choclatedone = true;
-				GameObject.Find ("BtnPress").audio.Play ();
+				Btnclick.audio.Play ();
 
 				GameManager.Instance.i_chezcakestawbary = 0;
 				GameManager.Instance.i_chezcakechoclate = 1;

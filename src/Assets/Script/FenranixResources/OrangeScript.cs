@@ -93,7 +93,7 @@ public class OrangeScript : MonoBehaviour {
 		if(ovendone)
 		{
 			tabpan+=0.005f;
-			if(tabpan>0.97)
+			if(tabpan>0.97 && !tabonpan)
 			{
 				Utils.ZoomInOutModifier(GameObject.Find("PanonStove"),0.5f,1.1f,1.1f,0);
 				tabonpan = true;
@@ -205,14 +205,14 @@ public class OrangeScript : MonoBehaviour {
 					if(spoonin.transform.position.y<-2.330943 && shugarmixdone && !shugardone && oildone && jugdone)
 					{
 							Debug.Log("inside the condtion");
-							shugarcounter -= 0.006f;
-							allmixture += 0.006f;
 							if(spoonin.transform.position.y != currentshugary)
 							{
 								if(spoonin.transform.position.x != currentshugarx)
 								{
 									currentshugary = spoonin.transform.position.y;
 									currentshugarx = spoonin.transform.position.x;
+									shugarcounter -= 0.006f;
+									allmixture += 0.006f;
 									GameObject.Find("Jugg").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,shugarcounter);
 									GameObject.Find("Oil").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,shugarcounter);
 									GameObject.Find("Sugarinbowl").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,shugarcounter);

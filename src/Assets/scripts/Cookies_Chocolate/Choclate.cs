@@ -189,12 +189,12 @@ public class Choclate : MonoBehaviour
 		if (this.egg && this.egg1 && this.egg2 && (double)this.spoonin.transform.position.x > -1.846302f && (double)this.spoonin.transform.position.x < -0.1236504 && (double)this.spoonin.transform.position.y > -2.993055 && (double)this.spoonin.transform.position.y < -2.160304 && this.shugarmixdone && !this.shugardone)
 		{
 			UnityEngine.Debug.Log("inside the condtion");
-			this.shugarcounter -= 0.005f;
-			this.allmixture += 0.005f;
 			if ((double)this.spoonin.transform.position.y != (double)this.currentshugary && (double)this.spoonin.transform.position.x != (double)this.currentshugarx)
 			{
 				this.currentshugary = this.spoonin.transform.position.y;
 				this.currentshugarx = this.spoonin.transform.position.x;
+				this.shugarcounter -= 0.005f;
+				this.allmixture += 0.005f;
 				GameObject.Find("Sugarinbowl").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.shugarcounter);
 				GameObject.Find("Sugarinbowl").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.shugarcounter);
 				GameObject.Find("Cookiemixture").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.shugarcounter);
@@ -329,12 +329,12 @@ public class Choclate : MonoBehaviour
 		}
 		if ((double)this.spoon.transform.position.x > -0.9438847f && (double)this.spoon.transform.position.x < 0.9270035 && (double)this.spoon.transform.position.y > -0.2303808f && (double)this.spoon.transform.position.y < 0.7607688f && this.spoondone)
 		{
-			this.spooncounter -= 0.005f;
-			this.spooncounter1 += 0.005f;
 			if ((double)this.spoon.transform.position.y != (double)this.currentspoony && (double)this.spoon.transform.position.x != (double)this.currentspoonx)
 			{
 				this.currentspoony = this.spoon.transform.position.y;
 				this.currentspoonx = this.spoon.transform.position.x;
+				this.spooncounter -= 0.005f;
+				this.spooncounter1 += 0.005f;
 				if (!this.particalstop)
 				{
 					GameObject.Find("Inside the condtion");
