@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 
@@ -145,10 +144,7 @@ public class Choclate : MonoBehaviour
 		this.eatButton.SetActive(true);
 		this.indicationhand(-0.8164191f, -2.41376f, -0.8164191f, -2.41376f);
 		GameManager.Instance.loadADObj();
-		GameManager.Instance.obj.Call("showAlert", new object[]
-		{
-
-		});
+		GameManager.Instance.obj.Call("showAlert");
 	}
 
 	private void Update()
@@ -164,13 +160,13 @@ public class Choclate : MonoBehaviour
 			{
 				GameObject.Find("Time").audio.Play();
 			}
-			if ((double)this.oventimer > 0.97)
+			if (this.oventimer > 0.97)
 			{
 				GameObject.Find("Time").audio.Stop();
 				this.clock.GetComponent<tk2dSpriteAnimator>().Stop();
 				this.clock.SetActive(false);
 				GameObject.Find("Ovenwindow").GetComponent<tk2dSpriteAnimator>().Play();
-				GameObject.Find("Ovenwindow").GetComponent<tk2dSpriteAnimator>().AnimationCompleted = new Action<tk2dSpriteAnimator, tk2dSpriteAnimationClip>(this.BowlMove);
+				GameObject.Find("Ovenwindow").GetComponent<tk2dSpriteAnimator>().AnimationCompleted = this.BowlMove;
 				this.ovenclose = false;
 			}
 		}
@@ -180,16 +176,16 @@ public class Choclate : MonoBehaviour
 			this.alleggdone = false;
 		    GameObject.Find("spoonsugar").AddComponent<Drag>();
 		}
-		if ((double)this.spoonin.transform.position.x > -1.846302f && (double)this.spoonin.transform.position.x < -0.1236504 && (double)this.spoonin.transform.position.y > -2.993055 && (double)this.spoonin.transform.position.y < -2.160304 && this.shugardone)
+		if (this.spoonin.transform.position.x > -1.846302f && this.spoonin.transform.position.x < -0.1236504 && this.spoonin.transform.position.y > -2.993055 && this.spoonin.transform.position.y < -2.160304 && this.shugardone)
 		{
 			this.shugardone = false;
 			GameObject.Find("Sugarinbowl").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			this.shugarinspoon.SetActive(false);
 		}
-		if (this.egg && this.egg1 && this.egg2 && (double)this.spoonin.transform.position.x > -1.846302f && (double)this.spoonin.transform.position.x < -0.1236504 && (double)this.spoonin.transform.position.y > -2.993055 && (double)this.spoonin.transform.position.y < -2.160304 && this.shugarmixdone && !this.shugardone)
+		if (this.egg && this.egg1 && this.egg2 && this.spoonin.transform.position.x > -1.846302f && this.spoonin.transform.position.x < -0.1236504 && this.spoonin.transform.position.y > -2.993055 && this.spoonin.transform.position.y < -2.160304 && this.shugarmixdone && !this.shugardone)
 		{
 			UnityEngine.Debug.Log("inside the condtion");
-			if ((double)this.spoonin.transform.position.y != (double)this.currentshugary && (double)this.spoonin.transform.position.x != (double)this.currentshugarx)
+			if (this.spoonin.transform.position.y != this.currentshugary && this.spoonin.transform.position.x != this.currentshugarx)
 			{
 				this.currentshugary = this.spoonin.transform.position.y;
 				this.currentshugarx = this.spoonin.transform.position.x;
@@ -203,7 +199,7 @@ public class Choclate : MonoBehaviour
 				GameObject.Find("EggInStand3").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.shugarcounter);
 				GameObject.Find("Chez").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.shugarcounter);
 				GameObject.Find("Allmixture1").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.allmixture);
-				if ((double)this.shugarcounter < 0.01)
+				if (this.shugarcounter < 0.01)
 				{
 					this.shugarmixdone = false;
 					this.spoonin.SetActive(false);
@@ -241,13 +237,13 @@ public class Choclate : MonoBehaviour
 			this.mixtureshow += 0.05f;
 			GameObject.Find("Cookies").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.mixturecounter);
 			GameObject.Find("Mixture").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.mixtureshow);
-			if ((double)this.mixtureshow > 0.97)
+			if (this.mixtureshow > 0.97)
 			{
 				this.mixturestart = false;
 				this.offbtn = true;
 			}
 		}
-		if ((double)this.choclate.transform.position.x > -0.6037871 && (double)this.choclate.transform.position.x < 0.2526881f && (double)this.choclate.transform.position.y > -1.453168f && (double)this.choclate.transform.position.y < -0.116231f && this.chocaltedone)
+		if (this.choclate.transform.position.x > -0.6037871 && this.choclate.transform.position.x < 0.2526881f && this.choclate.transform.position.y > -1.453168f && this.choclate.transform.position.y < -0.116231f && this.chocaltedone)
 		{
 			this.choclate.transform.position = new Vector2(1.055686f, -0.1932151f);
 			this.choclateparticalsystem.particleSystem.Play();
@@ -266,7 +262,7 @@ public class Choclate : MonoBehaviour
 		{
 			this.choclatepoint += 0.005f;
 			this.mixturemanage.transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.choclatepoint);
-			if ((double)this.choclatepoint > 0.97)
+			if (this.choclatepoint > 0.97)
 			{
 				this.particalstop = false;
 				this.choclateparticalsystem.particleSystem.Stop();
@@ -283,7 +279,7 @@ public class Choclate : MonoBehaviour
 		{
 			this.cookiecounter += 0.005f;
 			GameObject.Find("Cookiemixture").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.cookiecounter);
-			if ((double)this.cookiecounter > 0.97)
+			if (this.cookiecounter > 0.97)
 			{
 				this.cookiepartical1 = false;
 				this.Cookiepartical.particleSystem.Stop();
@@ -303,7 +299,7 @@ public class Choclate : MonoBehaviour
 		{
 			this.biscutcounter += 0.005f;
 			GameObject.Find("Cookies").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.biscutcounter);
-			if ((double)this.biscutcounter > 0.97)
+			if (this.biscutcounter > 0.97)
 			{
 				this.biscutparticalsystem.particleSystem.Stop();
 				iTween.MoveTo(GameObject.Find("Biscut"), iTween.Hash(new object[]
@@ -327,9 +323,9 @@ public class Choclate : MonoBehaviour
 				this.Biscut = true;
 			}
 		}
-		if ((double)this.spoon.transform.position.x > -0.9438847f && (double)this.spoon.transform.position.x < 0.9270035 && (double)this.spoon.transform.position.y > -0.2303808f && (double)this.spoon.transform.position.y < 0.7607688f && this.spoondone)
+		if (this.spoon.transform.position.x > -0.9438847f && this.spoon.transform.position.x < 0.9270035 && this.spoon.transform.position.y > -0.2303808f && this.spoon.transform.position.y < 0.7607688f && this.spoondone)
 		{
-			if ((double)this.spoon.transform.position.y != (double)this.currentspoony && (double)this.spoon.transform.position.x != (double)this.currentspoonx)
+			if (this.spoon.transform.position.y != this.currentspoony && this.spoon.transform.position.x != this.currentspoonx)
 			{
 				this.currentspoony = this.spoon.transform.position.y;
 				this.currentspoonx = this.spoon.transform.position.x;
@@ -346,7 +342,7 @@ public class Choclate : MonoBehaviour
 					GameObject.Find("Chez").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.spooncounter);
 					GameObject.Find("BowlMixture").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.spooncounter1);
 				}
-				if ((double)this.spooncounter < 0.01)
+				if (this.spooncounter < 0.01)
 				{
 					UnityEngine.Debug.Log("inside the condtion");
 					this.spoondone = false;
@@ -783,7 +779,7 @@ public class Choclate : MonoBehaviour
 		iTween.Stop(GameObject.Find("Bowl"));
 		GameObject.Find("ClickSound").audio.Play();
 		GameObject.Find("Ovenwindow").GetComponent<tk2dSpriteAnimator>().Play();
-		GameObject.Find("Ovenwindow").GetComponent<tk2dSpriteAnimator>().AnimationCompleted = new Action<tk2dSpriteAnimator, tk2dSpriteAnimationClip>(this.touchcookies);
+		GameObject.Find("Ovenwindow").GetComponent<tk2dSpriteAnimator>().AnimationCompleted = this.touchcookies;
 	}
 
 	private void touchcookies(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
@@ -888,7 +884,7 @@ public class Choclate : MonoBehaviour
 		}));
 		this.Allmixture.GetComponent<tk2dSpriteAnimator>().Play();
 		GameObject.Find("MixtureAll").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		this.Allmixture.GetComponent<tk2dSpriteAnimator>().AnimationCompleted = new Action<tk2dSpriteAnimator, tk2dSpriteAnimationClip>(this.BowlAllmixture1);
+		this.Allmixture.GetComponent<tk2dSpriteAnimator>().AnimationCompleted = this.BowlAllmixture1;
 	}
 
 	private void BowlAllmixture1(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
@@ -1003,7 +999,7 @@ public class Choclate : MonoBehaviour
 		}));
 		this.Chocmixture.GetComponent<tk2dSpriteAnimator>().Play();
 		GameObject.Find("BowlInsicokkies").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		this.Chocmixture.GetComponent<tk2dSpriteAnimator>().AnimationCompleted = new Action<tk2dSpriteAnimator, tk2dSpriteAnimationClip>(this.BowlAllmixture2);
+		this.Chocmixture.GetComponent<tk2dSpriteAnimator>().AnimationCompleted = this.BowlAllmixture2;
 	}
 
 	public void ChoclatefallBtnup()
@@ -1068,7 +1064,7 @@ public class Choclate : MonoBehaviour
 			1f
 		}));
 		GameObject.Find("BowlInsidemixture").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		this.Choclatemixture.GetComponent<tk2dSpriteAnimator>().AnimationCompleted = new Action<tk2dSpriteAnimator, tk2dSpriteAnimationClip>(this.BowlAllmixture3);
+		this.Choclatemixture.GetComponent<tk2dSpriteAnimator>().AnimationCompleted = this.BowlAllmixture3;
 	}
 
 	private void BowlAllmixture3(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
@@ -1253,7 +1249,7 @@ public class Choclate : MonoBehaviour
 			if (GameManager.Instance.MenuAdsShuffle)
 			{
 				GameManager.Instance.loadADObj();
-				GameManager.Instance.obj.Call("showLeadBoltInterstitial", new object[0]);
+				GameManager.Instance.obj.Call("showLeadBoltInterstitial");
 				GameManager.Instance.MenuAdsShuffle = !GameManager.Instance.MenuAdsShuffle;
 				GameManager.Instance.MenuAdsFlag = !GameManager.Instance.MenuAdsFlag;
 			}
