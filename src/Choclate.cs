@@ -128,13 +128,10 @@ public class Choclate : MonoBehaviour
 		GameObject.Find("Allmixture1").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("FireStove").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		this.eatButton = GameObject.Find("EatbtnUp");
-		this.choclateparticalsystem.GetComponent<ParticleSystem>();
 		this.choclateparticalsystem.renderer.sortingOrder = 30;
 		this.choclateparticalsystem.particleSystem.Stop();
-		this.biscutparticalsystem.GetComponent<ParticleSystem>();
 		this.biscutparticalsystem.renderer.sortingOrder = 30;
 		this.biscutparticalsystem.particleSystem.Stop();
-		this.Cookiepartical.GetComponent<ParticleSystem>();
 		this.Cookiepartical.renderer.sortingOrder = 30;
 		this.Cookiepartical.particleSystem.Stop();
 		this.Allmixture.SetActive(false);

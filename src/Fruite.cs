@@ -56,7 +56,6 @@ public class Fruite : MonoBehaviour
 		GameObject.Find("eggLemonFinal").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		Spoonshugar = GameObject.Find("SpoonShuguars");
 		
-		biscutparticalsystem.GetComponent<ParticleSystem>();
 		biscutparticalsystem.renderer.sortingOrder = 30;
 		biscutparticalsystem.particleSystem.Stop();
 		

@@ -26,9 +26,7 @@ public class FryScene : MonoBehaviour
         Sparkle = GameObject.Find("Nugget");
         Forward = GameObject.Find("Forward");
         Utils.ZoomInOutModifier(OvenButton, 0.5f, 1.1f, 1.1f, 0.0f);
-        ParticleSystem partical = BubblePartical.GetComponent<ParticleSystem>();
         BubblePartical.renderer.sortingOrder = 35;
-        partical = FirePartical.GetComponent<ParticleSystem>();
         FirePartical.renderer.sortingOrder = 30;
 
         BubblePartical.particleSystem.Stop();

@@ -71,7 +71,6 @@ public class OrangeScript : MonoBehaviour {
 		back1 = GameObject.Find("Back");
 		SPoonCream.SetActive(false);
 		Spoonshugar.SetActive(false);
-		choclateparticalsystem.GetComponent<ParticleSystem>();
 		choclateparticalsystem.renderer.sortingOrder = 30 ;
 		choclateparticalsystem.particleSystem.Stop();
 		clock.SetActive(false);
