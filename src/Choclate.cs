@@ -189,7 +189,6 @@ public class Choclate : MonoBehaviour
 				this.shugarcounter -= 0.005f;
 				this.allmixture += 0.005f;
 				GameObject.Find("Sugarinbowl").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.shugarcounter);
-				GameObject.Find("Sugarinbowl").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.shugarcounter);
 				GameObject.Find("Cookiemixture").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.shugarcounter);
 				GameObject.Find("EggInStand1").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.shugarcounter);
 				GameObject.Find("EggInStand2").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.shugarcounter);

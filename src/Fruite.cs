@@ -185,7 +185,6 @@ public class Fruite : MonoBehaviour
 			{
 				Offbutton = true;
 				mixturestart = false;
-				Offbutton = true;
 			}
 	    }
 		if(biscutparticalsystem.particleSystem.isPlaying && biscutparticalstop)
@@ -292,7 +291,6 @@ public class Fruite : MonoBehaviour
 			
 			Destroy(GameObject.Find("off").GetComponent<tk2dButton>());
 
-			GameObject.Find("Cookies").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 			GameObject.Find("Cookies").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		}
 	}
@@ -417,7 +415,6 @@ public class Fruite : MonoBehaviour
         iTween.Stop(GameObject.Find("Bowllemon1"));
         GameObject.Find("ClickSound").audio.Play();
 		Destroy(GameObject.Find("Bowllemon1").GetComponent<tk2dButton>());
-        iTween.Stop(GameObject.Find("Bowllemon1"));
 
         iTween.MoveTo(GameObject.Find("Bowllemon1"), iTween.Hash("x",.2f, "y",.2, "easeType", iTween.EaseType.linear, "time" , .5f , "onComplete" , "RotateOilbowl1" , "onCompleteTarget" , this.gameObject));
 	}

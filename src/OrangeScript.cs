@@ -440,7 +440,6 @@ public class OrangeScript : MonoBehaviour {
 			GameObject.Find("ClickSound").audio.Play();
 			Destroy(GameObject.Find("EggInStand1").GetComponent<tk2dButton>());
 			iTween.Stop(GameObject.Find("EggInStand1"));
-			Destroy(GameObject.Find("EggInStand1").GetComponent<tk2dButton>());
 			iTween.MoveTo(GameObject.Find("EggInStand1"),iTween.Hash("x",0,"y",-1.402683f,"easeType",iTween.EaseType.easeInBack,"time",0.5,"onComplete","EggnimPlay","onCompleteTarget",gameObject));
 		}
 	}
@@ -452,7 +451,6 @@ public class OrangeScript : MonoBehaviour {
 			GameObject.Find("ClickSound").audio.Play();
 			Destroy(GameObject.Find("EggInStand2").GetComponent<tk2dButton>());
 			iTween.Stop(GameObject.Find("EggInStand2"));
-			Destroy(GameObject.Find("EggInStand2").GetComponent<tk2dButton>());
 			iTween.MoveTo(GameObject.Find("EggInStand2"),iTween.Hash("x",0,"y",-1.402683f,"easeType",iTween.EaseType.easeInBack,"time",0.5,"onComplete","EggnimPlay1","onCompleteTarget",gameObject));
 		}
 	}
@@ -464,7 +462,6 @@ public class OrangeScript : MonoBehaviour {
 			GameObject.Find("ClickSound").audio.Play();
 			Destroy(GameObject.Find("EggInStand3").GetComponent<tk2dButton>());
 			iTween.Stop(GameObject.Find("EggInStand3"));
-			Destroy(GameObject.Find("EggInStand3").GetComponent<tk2dButton>());
 			iTween.MoveTo(GameObject.Find("EggInStand3"),iTween.Hash("x",0,"y",-1.402683f,"easeType",iTween.EaseType.easeInBack,"time",0.5,"onComplete","EggnimPlay2","onCompleteTarget",gameObject));
 		}
 	}
