@@ -13,7 +13,7 @@ public class Choclate : MonoBehaviour
 	
 	private GameObject Cookiepartical;
 	
-	private GameObject mixturemanage;
+	private GameObject choclatemixture;
 	
 	private GameObject shugarinspoon;
 	
@@ -23,7 +23,7 @@ public class Choclate : MonoBehaviour
 	
 	private GameObject Allmixture;
 	
-	private GameObject Choclatemixture;
+	private GameObject Choclatefall;
 	
 	private GameObject Chocmixture;
 	
@@ -35,7 +35,7 @@ public class Choclate : MonoBehaviour
 	
 	private bool spoondone = true;
 	
-	private bool chocaltedone = true;
+	private bool choclatepackdone = true;
 	
 	private bool choclatedone;
 	
@@ -43,7 +43,7 @@ public class Choclate : MonoBehaviour
 	
 	private bool particalstop = true;
 	
-	private bool Biscut;
+	private bool biscutdone;
 	
 	private bool biscutparticalstop = true;
 	
@@ -105,7 +105,7 @@ public class Choclate : MonoBehaviour
 	{
 		GameManager.Instance.i_SceneNo = 6;
 		this.spoon = GameObject.Find("Spoon");
-		this.mixturemanage = GameObject.Find("Choclatemixture");
+		this.choclatemixture = GameObject.Find("Choclatemixture");
 		this.choclate = GameObject.Find("Choclatepack");
 		this.choclateparticalsystem = GameObject.Find("Choclate");
 		this.biscutparticalsystem = GameObject.Find("Biscutpartical");
@@ -115,7 +115,7 @@ public class Choclate : MonoBehaviour
 		this.clock = GameObject.Find("clock");
 		this.indicationhand1 = GameObject.Find("IndicationHand");
 		this.Allmixture = GameObject.Find("Allmixture");
-		this.Choclatemixture = GameObject.Find("Choclatefall");
+		this.Choclatefall = GameObject.Find("Choclatefall");
 		this.Chocmixture = GameObject.Find("Fallchocall");
 		this.back1 = GameObject.Find("Back");
 		GameManager.Instance.eat = false;
@@ -135,7 +135,7 @@ public class Choclate : MonoBehaviour
 		this.Cookiepartical.renderer.sortingOrder = 30;
 		this.Cookiepartical.particleSystem.Stop();
 		this.Allmixture.SetActive(false);
-		this.Choclatemixture.SetActive(false);
+		this.Choclatefall.SetActive(false);
 		this.Chocmixture.SetActive(false);
 		this.clock.SetActive(false);
 		this.eatButton.SetActive(true);
@@ -239,7 +239,7 @@ public class Choclate : MonoBehaviour
 				this.offbtn = true;
 			}
 		}
-		if (this.choclate.transform.position.x > -0.6037871 && this.choclate.transform.position.x < 0.2526881f && this.choclate.transform.position.y > -1.453168f && this.choclate.transform.position.y < -0.116231f && this.chocaltedone)
+		if (this.choclate.transform.position.x > -0.6037871 && this.choclate.transform.position.x < 0.2526881f && this.choclate.transform.position.y > -1.453168f && this.choclate.transform.position.y < -0.116231f && this.choclatepackdone)
 		{
 			this.choclate.transform.position = new Vector2(1.055686f, -0.1932151f);
 			this.choclateparticalsystem.particleSystem.Play();
@@ -252,12 +252,12 @@ public class Choclate : MonoBehaviour
 				"time",
 				0.5f
 			}));
-			this.chocaltedone = false;
+			this.choclatepackdone = false;
 		}
 		if (this.choclateparticalsystem.particleSystem.isPlaying && this.particalstop)
 		{
 			this.choclatepoint += 0.005f;
-			this.mixturemanage.transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.choclatepoint);
+			this.choclatemixture.transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.choclatepoint);
 			if (this.choclatepoint > 0.97)
 			{
 				this.particalstop = false;
@@ -316,7 +316,7 @@ public class Choclate : MonoBehaviour
 				}));
 				this.biscutparticalstop = false;
 				Utils.ZoomInOutModifier(GameObject.Find("On"), 0.5f, 1.1f, 1.1f, 0f);
-				this.Biscut = true;
+				this.biscutdone = true;
 			}
 		}
 		if (this.spoon.transform.position.x > -0.9438847f && this.spoon.transform.position.x < 0.9270035 && this.spoon.transform.position.y > -0.2303808f && this.spoon.transform.position.y < 0.7607688f && this.spoondone)
@@ -574,7 +574,7 @@ public class Choclate : MonoBehaviour
 
 	public void OnbtnUp()
 	{
-		if (this.Biscut)
+		if (this.biscutdone)
 		{
 			iTween.Stop(GameObject.Find("On"));
 			Utils.ZoomInOutModifier(GameObject.Find("off"), 0.5f, 1.1f, 1.1f, 0f);
@@ -1041,8 +1041,8 @@ public class Choclate : MonoBehaviour
 
 	public void startanim1()
 	{
-		this.Choclatemixture.SetActive(true);
-		this.Choclatemixture.GetComponent<tk2dSpriteAnimator>().Play();
+		this.Choclatefall.SetActive(true);
+		this.Choclatefall.GetComponent<tk2dSpriteAnimator>().Play();
 		this.choclatedone = true;
 		iTween.ScaleTo(GameObject.Find("Choclatefall"), iTween.Hash(new object[]
 		{
@@ -1060,7 +1060,7 @@ public class Choclate : MonoBehaviour
 			1f
 		}));
 		GameObject.Find("BowlInsidemixture").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		this.Choclatemixture.GetComponent<tk2dSpriteAnimator>().AnimationCompleted = this.BowlAllmixture3;
+		this.Choclatefall.GetComponent<tk2dSpriteAnimator>().AnimationCompleted = this.BowlAllmixture3;
 	}
 
 	private void BowlAllmixture3(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
