@@ -26,12 +26,12 @@ public class Fruite : MonoBehaviour
 	bool Onbutton;
     bool alleggdone = true;
 	bool Offbutton;
-	bool grabnderstart;
-	float grandertimter1 = 1;
+	bool granderstart;
+	float grandertimer1 = 1;
     bool cookiepartical1 = true;
-    bool grabnderstart1;
-    float grandertimter2;
-    float grandertimter3 = 1;
+    bool granderstart1;
+    float grandertimer2;
+    float grandertimer3 = 1;
 	// Use this for initialization
 	void Start ()
 	{
@@ -108,26 +108,26 @@ public class Fruite : MonoBehaviour
             iTween.MoveTo(GameObject.Find("Grander1"), iTween.Hash("x", 1, "y", -1.1, "easeType", iTween.EaseType.linear, "time", 1f, "onComplete", "GranderAnim1", "onCompleteTarget", this.gameObject));
             alleggdone = false;
 		}
-        if (grabnderstart1)
+        if (granderstart1)
         {
-            grandertimter2 += .005f;
-            grandertimter3 -= .005f;
-            GameObject.Find("lemonAnim1").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, grandertimter3);
+            grandertimer2 += .005f;
+            grandertimer3 -= .005f;
+            GameObject.Find("lemonAnim1").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, grandertimer3);
 
-            GameObject.Find("eggLemonFinal").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimter2);
+            GameObject.Find("eggLemonFinal").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimer2);
             
-            GameObject.Find("EggInStand1").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimter3-.05f);
-            GameObject.Find("EggInStand2").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimter3-.05f);
-            GameObject.Find("EggInStand3").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimter3-.05f);
+            GameObject.Find("EggInStand1").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimer3-.05f);
+            GameObject.Find("EggInStand2").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimer3-.05f);
+            GameObject.Find("EggInStand3").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimer3-.05f);
             if (!GameObject.Find("Blending").audio.isPlaying)
             {
                 GameObject.Find("Blending").audio.Play();
             }
 
-            if (grandertimter3 < .1f)
+            if (grandertimer3 < .1f)
             {
 				GameObject.Find("Blending").audio.Stop();
-                grabnderstart1 = false;
+                granderstart1 = false;
                 iTween.Stop(GameObject.Find("Grander1"));
                 iTween.MoveTo(GameObject.Find("MixingScene"), iTween.Hash("x", 20, "time", 1f, "easeType", iTween.EaseType.linear));
                 iTween.MoveTo(GameObject.Find("Oven"), iTween.Hash("x", -.5065122, "y", -.09656465, "time", 1f));
@@ -147,22 +147,22 @@ public class Fruite : MonoBehaviour
             
 				
         }
-		if(grabnderstart)
+		if(granderstart)
 		{
-			grandertimter1-=.005f;
-			GameObject.Find("GharmCrackermixture").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimter1);
-			GameObject.Find("Creammix").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimter1);
-			GameObject.Find("Suguarmix").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimter1);
-			GameObject.Find("KetchpAnim").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimter1);
+			grandertimer1-=.005f;
+			GameObject.Find("GharmCrackermixture").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimer1);
+			GameObject.Find("Creammix").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimer1);
+			GameObject.Find("Suguarmix").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimer1);
+			GameObject.Find("KetchpAnim").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,grandertimer1);
 			
 			if(!GameObject.Find("Blending").audio.isPlaying)
 			{
 				GameObject.Find("Blending").audio.Play();
 			}
-			if(grandertimter1<.1f)
+			if(grandertimer1<.1f)
 			{
 				
-				grabnderstart = false;	
+				granderstart = false;	
 				iTween.Stop(GameObject.Find("Grander"));
 				
                 donemix2 = false;
@@ -398,14 +398,14 @@ public class Fruite : MonoBehaviour
     }
     public void GranderAnim()
     {
-        grabnderstart = true;
+        granderstart = true;
 		iTween.MoveTo(GameObject.Find("Grander"), iTween.Hash("x", -.3, "y", -1.1, "easeType", iTween.EaseType.linear, "time", 1f, "looptype", iTween.LoopType.loop));
 
 		
     }
     public void GranderAnim1()
     {
-         grabnderstart1 = true;
+         granderstart1 = true;
 		iTween.MoveTo(GameObject.Find("Grander1"), iTween.Hash("x", -.3, "y", -1.1, "easeType", iTween.EaseType.linear, "time", .5f, "looptype", iTween.LoopType.loop));
 
 		

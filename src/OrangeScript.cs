@@ -22,7 +22,7 @@ public class OrangeScript : MonoBehaviour {
 	bool egg1;
 	bool egg2;
 	bool cookiepartical1 = true;
-	bool grabnderstart;
+	bool granderstart;
 	bool ovenclose ;
 	bool ovendone;
 	bool alleggdone = true;
@@ -39,8 +39,8 @@ public class OrangeScript : MonoBehaviour {
 	float currentshugarx;
 	float firetime;
 	float cookiecounter;
-	float grandertimter;
-	float grandertimter1 = 1f;
+	float grandertimer;
+	float grandertimer1 = 1f;
 	float oventimer;
 	float oventaketime;
 	float tabpan;
@@ -121,26 +121,26 @@ public class OrangeScript : MonoBehaviour {
 			Utils.ZoomInOutModifier(GameObject.Find("PanMixtureCream"),0.5f,1.1f,1.1f,0);
 			alleggdone = false;
 		}
-		if(grabnderstart)
+		if(granderstart)
 		{
-			grandertimter += 0.005f;
-			grandertimter1 -= 0.005f;
+			grandertimer += 0.005f;
+			grandertimer1 -= 0.005f;
 			if(!GameObject.Find("Blending").audio.isPlaying)
 			{
 				GameObject.Find("Blending").audio.Play();
 			}
-			GameObject.Find("GharmCrackermixture").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimter1);
-			GameObject.Find("Chez").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimter1);
-			GameObject.Find("Creammix").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimter1);
-			GameObject.Find("Suguarmix").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimter1);
-			GameObject.Find("Allimixture").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimter);
-			GameObject.Find("EggInStand1").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimter1-0.01f);
-			GameObject.Find("EggInStand2").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimter1-0.01f);
-			GameObject.Find("EggInStand3").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimter1-0.01f);
+			GameObject.Find("GharmCrackermixture").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimer1);
+			GameObject.Find("Chez").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimer1);
+			GameObject.Find("Creammix").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimer1);
+			GameObject.Find("Suguarmix").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimer1);
+			GameObject.Find("Allimixture").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimer);
+			GameObject.Find("EggInStand1").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimer1-0.01f);
+			GameObject.Find("EggInStand2").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimer1-0.01f);
+			GameObject.Find("EggInStand3").transform.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,grandertimer1-0.01f);
 
-			if(grandertimter > 0.99)
+			if(grandertimer > 0.99)
 			{
-				grabnderstart = false;
+				granderstart = false;
 				iTween.Stop(GameObject.Find("Grander"));
 				GameObject.Find("Blending").audio.Stop();
 				iTween.MoveTo(GameObject.Find("MixingScene1"),iTween.Hash("x",10,"easeType",iTween.EaseType.easeInBack,"time",1,"onComplete","bowlrotate","onCompleteTarget",gameObject));
@@ -494,7 +494,7 @@ public class OrangeScript : MonoBehaviour {
 	}
 	public void GranderAnim()
 	{
-		grabnderstart = true;
+		granderstart = true;
 		iTween.MoveTo(GameObject.Find("Grander"),iTween.Hash("x",-0.3,"y",-1.1,"easeType",iTween.EaseType.easeInBack,"time",1,"looptype",iTween.LoopType.pingPong));
 	}
 	public void Bowlallmixpress()
