@@ -9,8 +9,8 @@ public class FryScene : MonoBehaviour
     GameObject Forward;
     public tk2dSpriteCollectionData collection;
     private bool Nugget1done = true, Nugget2done = true, Nugget3done = true, Buttondone = true, boildone = true, pressbtn;
-    private bool ovenbtnpress, counter = true;
-    private int nuggercounter;
+    private bool ovenbtnpress, bubbledone = true;
+    private int nuggetcounter;
     private float boilcounter = 1;
     tk2dSprite _CuttSprite, _CuttSprite1, _CuttSprite2;
     // Use this for initialization
@@ -64,10 +64,10 @@ public class FryScene : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (nuggercounter == 3 && counter)
+        if (nuggetcounter == 3 && bubbledone)
         {
             BubblePartical.particleSystem.Play();
-            counter = false;
+            bubbledone = false;
         }
       
                 if (pressbtn)
@@ -206,7 +206,7 @@ public class FryScene : MonoBehaviour
         if (ovenbtnpress)
         {
             GameObject.Find("BtnPress").audio.Play();
-            nuggercounter++;
+            nuggetcounter++;
             Destroy(Nugget1.GetComponent<tk2dButton>());
             iTween.Stop(Nugget1);
             iTween.MoveTo(Nugget1, iTween.Hash("x", -0.03437901f, "y", -1.432151f, "time", 1.0f));
@@ -217,7 +217,7 @@ public class FryScene : MonoBehaviour
        if (ovenbtnpress)
         {
             GameObject.Find("BtnPress").audio.Play();
-            nuggercounter++;
+            nuggetcounter++;
             Destroy(Nugget2.GetComponent<tk2dButton>());
             iTween.Stop(Nugget2);
             iTween.MoveTo(Nugget2, iTween.Hash("x", -0.03437901f, "y", -1.753155f, "time", 1.0f));
@@ -229,7 +229,7 @@ public class FryScene : MonoBehaviour
         if (ovenbtnpress)
         {
             GameObject.Find("BtnPress").audio.Play();
-            nuggercounter++;
+            nuggetcounter++;
             Destroy(Nugget3.GetComponent<tk2dButton>());
             iTween.Stop(Nugget3);
             iTween.MoveTo(Nugget3, iTween.Hash("x", -0.03437901f, "y", -1.432151f, "time", 1.0f));
